@@ -355,4 +355,15 @@ namespace PartyMaker
             this.comTextBox.Text = "/organize \"" + this.ptTextBox.Text + "\"";
         }
     }
+
+    static class Program
+    {
+        //アプリケーションのメイン エントリ ポイント
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new PartyMakerForm());
+        }
+    }
 }
