@@ -20,7 +20,6 @@ namespace PartyMaker
         private System.Windows.Forms.Label comLabel;
         private static int cnt;
 
-        #region Windows フォーム デザイナで生成されたコード
         /// <summary> 
         /// 使用中のリソースをすべてクリーンアップします。
         /// </summary>
@@ -147,8 +146,6 @@ namespace PartyMaker
             this.PerformLayout();
 
         }
-        #endregion
-
         #endregion
         public PartyMakerForm()
         {
