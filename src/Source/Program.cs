@@ -83,7 +83,7 @@ namespace PartyMaker
             this.rndButton.TabIndex = 2;
             this.rndButton.Text = "おまかせ";
             this.rndButton.UseVisualStyleBackColor = true;
-            this.rndButton.Click += new System.EventHandler(this.button1_Click);
+            this.rndButton.Click += new System.EventHandler(this.rndButton_Click);
             // 
             // ptTextBox
             // 
@@ -343,7 +343,7 @@ namespace PartyMaker
         }
 
         //ボタン押下時のイベント
-        private void button1_Click(object sender, EventArgs e)
+        private void rndButton_Click(object sender, EventArgs e)
         {
             cnt++;
             this.toolStripStatusLabel1.Text = creatMsg(cnt);
